@@ -1,0 +1,34 @@
+using DRADANOR.LibDomain.Interfaces;
+using DRADANOR.LibDomain.Repositories;
+using DRADANOR.LibManager.Entities;
+using DRADANOR.LibManager.Interfaces;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace DRADANOR.LibManager.Repositories
+{
+    public class CepRepository : AbstractRepository<CepEnt>, ICepRepository
+    {
+        public CepRepository(IDbContextGlobal context, IDomainNotifications notifications) : base(context, notifications) { }
+
+        /// <summary>
+        /// Filters by whatever fields the request fills; the result is typed to the interface.
+        /// </summary>
+        public List<ICepEnt> Listen(ICepEnt request)
+        {
+            var db = GetListAll();
+            var models = db.SetQueryAll(request).ToList<ICepEnt>();
+            return models;
+        }
+
+        /// <summary>
+        /// Search matches on the key fields only, unlike Listen, and yields null when absent.
+        /// </summary>
+        public ICepEnt Search(ICepEnt request)
+        {
+            var db = GetListAll();
+            var model = db.SetQueryKey(request).FirstOrDefault();
+            return model;
+        }
+    }
+}
