@@ -58,7 +58,7 @@ namespace DRADANOR.LibManager.Extensions
             // A new root entry is always built, and AddOrUpdate decides whether it replaces the
             // existing entry for the same entity, key and date.
             backupAny = BackupEnt.Root.New(entity, key, date, content, hash);
-            unitOfWorkData.Backup.AddOrUpdate(backupAny);
+            unitOfWorkData.Backup.AddOrUpdate((BackupEnt.Root)backupAny);
         }
     }
 }

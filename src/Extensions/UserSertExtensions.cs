@@ -83,7 +83,7 @@ namespace DRADANOR.LibManager.Extensions
         {
             // The privilege text is parsed as TPriv and written back in its string form.
             if (root.Priv.NotEmpty())
-                root.Priv = root.Priv?.ToValueType<TPriv>()?.ToStr();
+                root.Priv = root.Priv?.ToValueType<TPriv>().ToStr();
         }
     }
 }

@@ -1,7 +1,7 @@
 using DRADANOR.LibDomain.Extensions;
 using DRADANOR.LibManager.Entities;
 using DRADANOR.LibManager.Interfaces;
-using DRADANOR.LibManager.Models.ValueParModel;
+using static DRADANOR.LibManager.Models.ValueParModel;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using DRADANOR.LibDomain.Interfaces;
-using DRADANOR.LibManager.Entities.ValueParEnt;
+using static DRADANOR.LibManager.Entities.ValueParEnt;
 namespace DRADANOR.LibManager.Interfaces
 {
     /// <summary>

@@ -1,4 +1,4 @@
-using DRADANOR.LibManager.Entities.PersonEnt;
+using static DRADANOR.LibManager.Entities.PersonEnt;
 namespace DRADANOR.LibManager.Models
 {
 	/// <summary>

@@ -1,4 +1,4 @@
-using DRADANOR.LibManager.Entities.UserEnt;
+using static DRADANOR.LibManager.Entities.UserEnt;
 namespace DRADANOR.LibManager.Models
 {
 	/// <summary>

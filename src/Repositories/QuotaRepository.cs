@@ -1,6 +1,6 @@
 using DRADANOR.LibDomain.Interfaces;
 using DRADANOR.LibDomain.Repositories;
-using DRADANOR.LibManager.Entities.QuotaEnt;
+using static DRADANOR.LibManager.Entities.QuotaEnt;
 using DRADANOR.LibManager.Interfaces;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,6 +1,6 @@
 using DRADANOR.LibDomain.Interfaces;
 using DRADANOR.LibDomain.Repositories;
-using DRADANOR.LibManager.Entities.TermEnt;
+using static DRADANOR.LibManager.Entities.TermEnt;
 using DRADANOR.LibManager.Interfaces;
 using System.Collections.Generic;
 using System.Linq;
