@@ -31,6 +31,22 @@ namespace DRADANOR.LibManager.Models
 
         public class RootListen : BaseModel.Root<Filter, Option> { }
 
+        /// <summary>
+        /// Input for generating a key; only Name is required, the links are optional.
+        /// </summary>
+        public class RootGenere : IAccessKeyEnt.RootGenere
+        {
+            #region IAccessKeyEnt.RootGenere
+
+            public string Name { get; set; }
+            public string Environ { get; set; }
+            public string Branch { get; set; }
+            public string Term { get; set; }
+            public string User { get; set; }
+
+            #endregion
+        }
+
         public class RootSearch : IAccessKeyEnt.RootSearch
         {
             #region IAccessKeyEnt.RootSearch

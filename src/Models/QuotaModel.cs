@@ -52,18 +52,4 @@ namespace DRADANOR.LibManager.Models
             public int QtdeRegister { get; set; }
         }
     }
-
-    public class ListenQuotaModel
-    {
-        public class Root : QuotaModel.RootListen { }
-
-        public class Resp : List<QuotaModel.Root> { }
-    }
-
-    public class SearchQuotaModel
-    {
-        public class Root : QuotaModel.RootSearch { }
-
-        public class Resp : QuotaModel.Root { }
-    }
 }

@@ -46,18 +46,4 @@ namespace DRADANOR.LibManager.Models
             public string Instance { get; set; }
         }
     }
-
-    public class ListenTenantModel
-    {
-        public class Root : TenantModel.RootListen { }
-
-        public class Resp : List<TenantModel.Root> { }
-    }
-
-    public class SearchTenantModel
-    {
-        public class Root : TenantModel.RootSearch { }
-
-        public class Resp : TenantModel.Root { }
-    }
 }
