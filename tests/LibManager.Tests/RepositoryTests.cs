@@ -16,7 +16,6 @@ namespace DRADANOR.LibManager.Tests
     /// </summary>
     public class RepositoryTests
     {
-
         /// <summary>
         /// Stores a and b: the empty filter lists both, each given filter lists a alone.
         /// </summary>
