@@ -62,7 +62,7 @@ namespace DRADANOR.LibManager.DomainServices
             var data = _data.Logger.Listen(filter);
 
             foreach (var item in data)
-                _data.Logger.Remove(item.Mapper<LoggerEnt.Root>());
+                _data.Logger.Remove((LoggerEnt.Root)item);
         }
     }
 }
