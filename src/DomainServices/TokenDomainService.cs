@@ -44,6 +44,11 @@ namespace DRADANOR.LibManager.DomainServices
             public string Branch { get; set; }
             public string Terminal { get; set; }
             public DateTime Expire { get; set; }
+            public int ExpiresIn { get; set; }
+            /// <summary>
+            /// The refresh token issued with the access, so that only it renews the session.
+            /// </summary>
+            public string Refresh { get; set; }
         }
         #endregion
 
@@ -125,8 +130,8 @@ namespace DRADANOR.LibManager.DomainServices
         }
 
         /// <summary>
-        /// Issues a new access for the session of a stored refresh token and removes that refresh
-        /// token.
+        /// Issues a new access, with the same lifetime, for the session of a stored refresh token
+        /// and removes that refresh token; an access token is refused as a refresh token.
         /// </summary>
         public ITokenEnt.Access Renove(ITokenEnt.Renove request)
         {
@@ -135,7 +140,8 @@ namespace DRADANOR.LibManager.DomainServices
             CheckUtil.NotNull(stored, nameof(request.RefreshToken), _messageRefreshInvalid);
 
             var session = JsonSerializer.Deserialize<Session>(stored.Value);
-            var access = GenereAccess(session);
+            CheckUtil.That(session.Refresh != request.RefreshToken, nameof(request.RefreshToken), _messageRefreshInvalid);
+            var access = GenereAccess(session, session.ExpiresIn);
             _global.Redis.Remove((RedisEnt.Root)stored);
             return access;
         }
@@ -188,6 +194,8 @@ namespace DRADANOR.LibManager.DomainServices
             }.SetRefreshToken().SetTokenType().SetExpiresIn();
 
             session.Expire = DateTime.Now.AddSeconds(access.ExpiresIn);
+            session.ExpiresIn = access.ExpiresIn;
+            session.Refresh = access.RefreshToken;
             var value = JsonSerializer.Serialize(session);
 
             _global.Redis.AddOrUpdate(new RedisEnt.Root { Code = access.AccessToken, Value = value });

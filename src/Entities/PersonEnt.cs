@@ -3,6 +3,7 @@ using DRADANOR.LibDomain.Attributes;
 using DRADANOR.LibDomain.Entities;
 using DRADANOR.LibDomain.Interfaces;
 using DRADANOR.LibManager.Interfaces;
+using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -77,6 +78,24 @@ namespace DRADANOR.LibManager.Entities
                     Name = name,
                     Document = document
                 };
+            }
+
+            /// <summary>
+            /// Two persons with the same Code are equal whatever their names or lists are, so a
+            /// changed record still matches its stored copy.
+            /// </summary>
+            public override bool Equals(object obj)
+            {
+                return obj is IPersonEnt.Root root &&
+                       Code == root.Code;
+            }
+
+            /// <summary>
+            /// Hashes Code only, matching Equals.
+            /// </summary>
+            public override int GetHashCode()
+            {
+                return HashCode.Combine(Code);
             }
         }
         /// <summary>

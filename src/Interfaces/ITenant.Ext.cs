@@ -75,10 +75,11 @@ namespace DRADANOR.LibManager.Interfaces
             var databaseAttr = databaseType.GetDatabaseAttr();
 
             // "{host}" is filled with the host Uri, which is null exactly when the template came
-            // from databaseAttr. Example: "db={database};u={username}" with Database "main",
-            // Username "app" becomes "db=main;u=app".
+            // from databaseAttr; "{database}" takes GetDatabase(). Example:
+            // "db={database};u={username}" with Database "main_{amb}", Environment "prod",
+            // Username "app" becomes "db=main_prod;u=app".
             var result = (uri ?? databaseAttr.Uri)
-                            .Replace("{database}", tenant.Database)     
+                            .Replace("{database}", tenant.GetDatabase())     
                             .Replace("{username}", tenant.Username)
                             .Replace("{password}", tenant.Password)
                             .Replace("{host}", uri);

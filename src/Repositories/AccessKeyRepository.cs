@@ -41,7 +41,7 @@ namespace DRADANOR.LibManager.Repositories
             // Validity is date-only: a key made on 10 March runs to 10 March next year, whatever
             // the hour.
             var model = Entities.AccessKeyEnt.Root.New(guid, request.Name, key,
-                null, request.Branch, request.Term, request.User,
+                request.Environ, request.Branch, request.Term, request.User,
                 DateTime.Today, DateTime.Today.AddYears(1)
                 );
             AddOrUpdate(model);

@@ -89,6 +89,12 @@ namespace DRADANOR.LibManager.Tests
             Assert.Equal("52998224725", login.Search(new PersonModel.RootSearch { Document = docto })?.Document);
             Assert.Single(data.Listen(new PersonModel.Filter { DocumentList = new[] { docto } }));
             Assert.Single(login.Listen(new PersonModel.Filter { DocumentList = new[] { docto } }));
+
+            // A second UpSert of the same Code replaces the record in both stores.
+            data.UpSert(new PersonModel.Root { Code = "p1", Name = "Ana Jr", Document = docto });
+            login.UpSert(new PersonModel.Root { Code = "p1", Name = "Ana Jr", Document = docto });
+            Assert.Equal("Ana Jr", Assert.Single(data.Listen(new PersonModel.Filter())).Name);
+            Assert.Equal("Ana Jr", Assert.Single(login.Listen(new PersonModel.Filter())).Name);
         }
 
         [Fact]

@@ -40,7 +40,7 @@ namespace DRADANOR.LibManager.Tests
             var tenant = tenants.Search(new TenantModel.RootSearch { Environment = "dev" });
 
             // No host configured: the JSON store template "{appPath}/{database}".
-            Assert.Equal(PathUtil.GetPath() + "/db_{amb}", tenant?.GetConnectionString());
+            Assert.Equal(PathUtil.GetPath() + "/db_dev", tenant?.GetConnectionString());
             Assert.Equal("db_dev", tenant.GetDatabase());
         }
 

@@ -101,11 +101,12 @@ namespace DRADANOR.LibManager.Tests
             Assert.Equal("Name", ex.Name);
             Assert.Empty(keys.Listen(new AccessKeyModel.Filter()));
 
-            var key = keys.Genere(new AccessKeyModel.RootGenere { Name = "app", Branch = "01", User = "ana" });
+            var key = keys.Genere(new AccessKeyModel.RootGenere { Name = "app", Environ = "prod", Branch = "01", User = "ana" });
             Assert.Equal((DateTime.Today, DateTime.Today.AddYears(1)), (key.Start, key.End));
             Assert.True(ApiKeyUtil.Valide(key.Auth));
             var stored = keys.Search(new AccessKeyModel.RootSearch { Code = key.Code });
             Assert.Equal((key.Auth, "app", "01", "ana"), (stored?.Auth, stored?.Name, stored?.Branch, stored?.User));
+            Assert.Equal(key.Code, Assert.Single(keys.Listen(new AccessKeyModel.Filter { EnvironList = new[] { "prod" } })).Code);
         }
 
         [Fact]

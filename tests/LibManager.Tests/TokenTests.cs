@@ -167,6 +167,12 @@ namespace DRADANOR.LibManager.Tests
             var ex = Assert.Throws<DomainException>(() => tokens.Renove(new TokenModel.Renove { RefreshToken = first.RefreshToken }));
             Assert.Equal("refresh_token invalid", ex.Message);
             Assert.NotNull(tokens.Renove(new TokenModel.Renove { RefreshToken = renewed.RefreshToken }).AccessToken);
+
+            // An access token is no refresh token; a renewal keeps the lifetime of the access.
+            ex = Assert.Throws<DomainException>(() => tokens.Renove(new TokenModel.Renove { RefreshToken = renewed.AccessToken }));
+            Assert.Equal("refresh_token invalid", ex.Message);
+            var byToken = tokens.Genere(new TokenModel.Genere { GrantType = "token", ClientId = "tok-1", ClientSecret = "tok-secret", UserEmail = user.Email });
+            Assert.Equal(900, tokens.Renove(new TokenModel.Renove { RefreshToken = byToken.RefreshToken }).ExpiresIn);
         }
 
         [Fact]
