@@ -9,7 +9,8 @@ using System.Collections.Generic;
 namespace DRADANOR.LibManager.DomainServices
 {
     /// <summary>
-    /// User service over the data unit of work. Users are returned without their password.
+    /// User service over the data unit of work. Users are returned without their password and
+    /// secret key.
     /// </summary>
     public class UserDomainService : IUserDomainService
     {

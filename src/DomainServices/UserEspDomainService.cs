@@ -10,7 +10,7 @@ namespace DRADANOR.LibManager.DomainServices
 {
     /// <summary>
     /// User service over the login unit of work, the twin of UserDomainService. Users are returned
-    /// without their password.
+    /// without their password and secret key.
     /// </summary>
     public class UserEspDomainService : IUserEspDomainService
     {

@@ -21,8 +21,8 @@ namespace DRADANOR.LibManager.Entities
         }
 
         /// <summary>
-        /// An environment is identified by ClientId alone; ClientSecret is stored ciphered and the
-        /// tokens live inside the environment document.
+        /// An environment is identified by ClientId with Environment; ClientSecret is stored
+        /// ciphered and the tokens live inside the environment document.
         /// </summary>
         [TableName("ENVIRON"), FileName(nameof(EnvironEnt)), CollectionName("environs"), BsonIgnoreExtraElements]
         public class Root : MongoCollectEnt, IEnvironEnt.Root, IStatusCtrl
@@ -33,7 +33,7 @@ namespace DRADANOR.LibManager.Entities
             public string ClientSecret { get; set; }
             [Column]
             public string Description { get; set; }
-            [Column]
+            [Column, Key]
             public string Environment { get; set; }
             [Column]
             public string Status { get; set; }
@@ -56,17 +56,19 @@ namespace DRADANOR.LibManager.Entities
             IEnvironEnt.Token[] IEnvironEnt.Root.Tokens { get => Tokens?.ToArray(); set { } }
 
             /// <summary>
-            /// Two environments with the same ClientId are equal whatever their other columns are.
+            /// Two environments with the same ClientId and Environment are equal whatever their other
+            /// columns are.
             /// </summary>
             public override bool Equals(object obj)
             {
                 return obj is IEnvironEnt.Root root &&
-                       ClientId == root.ClientId;
+                       ClientId == root.ClientId &&
+                       Environment == root.Environment;
             }
 
             public override int GetHashCode()
             {
-                return HashCode.Combine(ClientId);
+                return HashCode.Combine(ClientId, Environment);
             }
         }
 

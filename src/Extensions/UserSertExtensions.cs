@@ -63,8 +63,10 @@ namespace DRADANOR.LibManager.Extensions
 
         public static void ClrPass(this IUserEnt.Root root)
         {
-            // Blanks the password, for example before returning users to a caller.
+            // Blanks the password and the secret key, for example before returning users to a
+            // caller.
             root.Pass = null;
+            root.SecretKey = null;
         }
 
         /// <summary>

@@ -177,7 +177,7 @@ namespace DRADANOR.LibManager.Interfaces
 
         public static IQueryable<IEnvironEnt.Root> SetQueryKey(this IQueryable<IEnvironEnt.Root> query, IEnvironEnt.Root request)
         {
-            return query.Where(x => x.ClientId.Equals(request.ClientId)); 
+            return query.Where(x => x.ClientId.Equals(request.ClientId) && x.Environment.Equals(request.Environment)); 
         }
 
         /// <summary>

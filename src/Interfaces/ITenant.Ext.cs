@@ -64,8 +64,7 @@ namespace DRADANOR.LibManager.Interfaces
         #region Instance
 
         /// <summary>
-        /// Prefers the host Uri as the whole template; only when it is null is the database type's
-        /// Uri template used.
+        /// The database type's Uri template, with the host Uri (the "host:uri" setting) in "{host}".
         /// </summary>
         public static string GetConnectionString(this ITenantEnt.Root tenant, TenantType tenantType = TenantType.Db)
         {
@@ -74,11 +73,10 @@ namespace DRADANOR.LibManager.Interfaces
             var databaseType = tenant.GetDatabaseTypeDef(tenantType);
             var databaseAttr = databaseType.GetDatabaseAttr();
 
-            // "{host}" is filled with the host Uri, which is null exactly when the template came
-            // from databaseAttr; "{database}" takes GetDatabase(). Example:
+            // "{host}" is filled with the host Uri; "{database}" takes GetDatabase(). Example:
             // "db={database};u={username}" with Database "main_{amb}", Environment "prod",
             // Username "app" becomes "db=main_prod;u=app".
-            var result = (uri ?? databaseAttr.Uri)
+            var result = databaseAttr.Uri
                             .Replace("{database}", tenant.GetDatabase())     
                             .Replace("{username}", tenant.Username)
                             .Replace("{password}", tenant.Password)

@@ -61,8 +61,8 @@ namespace DRADANOR.LibManager.Models
         }
 
         /// <summary>
-        /// Full user record. Pass and SecretKey travel in this same type, so they are present
-        /// wherever a Root or a SearchUserModel.Resp is serialized.
+        /// Full user record. Pass and SecretKey travel in this same type; the user services clear
+        /// both (ClrPass) before they return users.
         /// </summary>
         public class Root : IUserEnt.Root, IStatusCtrl
         {

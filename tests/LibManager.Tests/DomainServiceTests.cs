@@ -23,7 +23,9 @@ namespace DRADANOR.LibManager.Tests
             var sp = TestStore.New();
             var environs = sp.Get<IEnvironDomainService>();
             environs.UpSert(new EnvironModel.Root { ClientId = "c1", ClientSecret = "s1", Environment = "dev", StartDate = "1", EndDate = "2" });
-            var environ = environs.Search(new EnvironModel.RootSearch { ClientId = "c1" });
+            // The same client in another environment is a record of its own.
+            environs.UpSert(new EnvironModel.Root { ClientId = "c1", ClientSecret = "s2", Environment = "prod", StartDate = "1", EndDate = "2" });
+            var environ = environs.Search(new EnvironModel.RootSearch { ClientId = "c1", Environment = "dev" });
             Assert.Equal("dev", environ?.Environment);
             Assert.Equal(environ.CipherPass("s1"), environ.ClientSecret);
             var tenants = sp.Get<ITenantDomainService>();
@@ -141,14 +143,15 @@ namespace DRADANOR.LibManager.Tests
         {
             var sp = TestStore.New();
             var users = sp.Get<IUserDomainService>();
-            users.UpSert(new UserModel.Root { Email = "ana.silva@x.com", Name = "Ana", Pass = Pass64, Priv = "suport" });
+            users.UpSert(new UserModel.Root { Email = "ana.silva@x.com", Name = "Ana", Pass = Pass64, Priv = "suport", SecretKey = "k-1" });
             var stored = sp.Get<IUnitOfWorkData>().User.Search(new UserModel.RootSearch { Code = "ana.silva" });
             stored.Validate("pw-1");
             Assert.Equal("Suport", stored.Priv);
             var found = users.Search(new UserModel.RootSearch { Code = "ana.silva" });
             Assert.Equal("ana.silva@x.com", found?.Email);
-            Assert.Null(found.Pass);
-            Assert.Null(Assert.Single(users.Listen(new UserModel.Filter())).Pass);
+            Assert.Null(found.Pass ?? found.SecretKey);
+            var listed = Assert.Single(users.Listen(new UserModel.Filter()));
+            Assert.Null(listed.Pass ?? listed.SecretKey);
             // A taken code gets a suffix.
             users.UpSert(new UserModel.Root { Email = "ana.silva@y.com", Name = "Ana", Pass = Pass64, Priv = "Client" });
             Assert.StartsWith("ana.silva_", users.Listen(new UserModel.Filter { EmailList = new[] { "ana.silva@y.com" } }).Single().Code);

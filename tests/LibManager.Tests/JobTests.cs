@@ -39,7 +39,8 @@ namespace DRADANOR.LibManager.Tests
             tenants.UpSert(new TenantModel.Root().SetDefault());
             var tenant = tenants.Search(new TenantModel.RootSearch { Environment = "dev" });
 
-            // No host configured: the JSON store template "{appPath}/{database}".
+            // The host ("host:uri" in the tests' settings) fills only "{host}": the JSON store
+            // template "{appPath}/{database}" still names the tenant's database.
             Assert.Equal(PathUtil.GetPath() + "/db_dev", tenant?.GetConnectionString());
             Assert.Equal("db_dev", tenant.GetDatabase());
         }
