@@ -80,10 +80,9 @@ namespace DRADANOR.LibManager.Interfaces
         /// </summary>
         public static void Validate(this IEnvironEnt.Root environ, string secret)
         {
-            var CipherPass = environ.CipherPass(secret);
             // CheckUtil.That is passed the mismatch condition, so a non-equal secret is what
             // triggers the error.
-            CheckUtil.That(!environ.ClientSecret.Equals(CipherPass), "environ", "Client/Secret invalid");
+            CheckUtil.That(!environ.ClientSecret.Equals(environ.CipherPass(secret)), "environ", "Client/Secret invalid");
         }
 
         /// <summary>

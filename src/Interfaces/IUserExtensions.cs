@@ -92,20 +92,17 @@ namespace DRADANOR.LibManager.Interfaces
         public static void Validate(this IUserEnt.Root user, string pass)
         {
             CheckUtil.NotNull(user, nameof(user), "User/Pass invalid");
-            var pass1 = user.CipherPass(pass);
-            CheckUtil.That(!user.Pass.Equals(pass1), nameof(user), "User/Pass invalid");
+            CheckUtil.That(!user.Pass.Equals(user.CipherPass(pass)), nameof(user), "User/Pass invalid");
         }
 
-        public static string KeyCipher(this IUserEnt.Root environ)
+        public static string KeyCipher(this IUserEnt.Root user)
         {
-            var keyBase64 = CipherKEY.CreateKeyBase64(environ.Code, 32);
-            return keyBase64;
+            return CipherKEY.CreateKeyBase64(user.Code, 32);
         }
 
         public static string CipherPass(this IUserEnt.Root user, string pass)
         {
-            var pass1 = pass.EncryptAES(user.KeyCipher());
-            return pass1;
+            return pass.EncryptAES(user.KeyCipher());
         }
 
         public static void CipherPass(this IUserEnt.Root user)
@@ -115,8 +112,7 @@ namespace DRADANOR.LibManager.Interfaces
 
         public static string DecipherPass(this IUserEnt.Root user, string pass)
         {
-            var pass2 = pass.DecryptAES(user.KeyCipher());
-            return pass2;
+            return pass.DecryptAES(user.KeyCipher());
         }
 
         public static string DecipherPass(this IUserEnt.Root user)
