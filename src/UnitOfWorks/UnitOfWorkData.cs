@@ -34,7 +34,7 @@ namespace DRADANOR.LibManager.UnitOfWorks
             IQuotaRepository quota,
             ITermRepository term,
             IUserRepository user,
-            IValueParRepository value)
+            IValueParRepository valuePar)
         {
             Backup = backup;
             Branch = branch;
@@ -43,9 +43,7 @@ namespace DRADANOR.LibManager.UnitOfWorks
             Quota = quota;
             Term = term;
             User = user;
-            // The parameter is named value but fills ValuePar, so keep the two in step when
-            // renaming.
-            ValuePar = value;
+            ValuePar = valuePar;
         }
     }
 }

@@ -11,7 +11,7 @@ namespace DRADANOR.LibDomain.Interfaces
     public static class ITokenEntExtensions
     {
         #region private
-        private const string _messageGranTypeInvalid = "grant_type invalid";
+        private const string _messageGrantTypeInvalid = "grant_type invalid";
         private const string _messageApiKeyInvalid = "api_key invalid";
         #endregion //private
 
@@ -38,7 +38,7 @@ namespace DRADANOR.LibDomain.Interfaces
             var isPassword = grantType.IsPassword();
             // If the grant type is not the password kind, this reports "grant_type invalid"
             // against the whole model, not a single field.
-            CheckUtil.That(!isPassword, nameof(model), _messageGranTypeInvalid);
+            CheckUtil.That(!isPassword, nameof(model), _messageGrantTypeInvalid);
 
             CheckUtil.NotEmpty(model.ClientId, nameof(model.ClientId));
             CheckUtil.NotEmpty(model.ClientSecret, nameof(model.ClientSecret));
@@ -60,7 +60,7 @@ namespace DRADANOR.LibDomain.Interfaces
             var grantType = model.GrantType.ToValueType<GrantType>();
 
             var isPasswordSpecial = grantType.IsPasswordSpecial();
-            CheckUtil.That(!isPasswordSpecial, nameof(model), _messageGranTypeInvalid);
+            CheckUtil.That(!isPasswordSpecial, nameof(model), _messageGrantTypeInvalid);
 
             CheckUtil.NotEmpty(model.UserName, nameof(model.UserName));
             CheckUtil.NotEmpty(model.PassWord, nameof(model.PassWord));
@@ -81,7 +81,7 @@ namespace DRADANOR.LibDomain.Interfaces
             var grantType = model.GrantType.ToValueType<GrantType>();
 
             var isPasswordEnviron = grantType.IsPasswordEnviron();
-            CheckUtil.That(!isPasswordEnviron, nameof(model), _messageGranTypeInvalid);
+            CheckUtil.That(!isPasswordEnviron, nameof(model), _messageGrantTypeInvalid);
 
             CheckUtil.NotEmpty(model.ClientId, nameof(model.ClientId));
             CheckUtil.NotEmpty(model.ClientSecret, nameof(model.ClientSecret));
@@ -100,7 +100,7 @@ namespace DRADANOR.LibDomain.Interfaces
             var grantType = model.GrantType.ToValueType<GrantType>();
 
             var isPasswordToken = grantType.IsPasswordToken();
-            CheckUtil.That(!isPasswordToken, nameof(model), _messageGranTypeInvalid);
+            CheckUtil.That(!isPasswordToken, nameof(model), _messageGrantTypeInvalid);
 
             CheckUtil.NotEmpty(model.ClientId, nameof(model.ClientId));
             CheckUtil.NotEmpty(model.UserEmail, nameof(model.UserEmail));
