@@ -20,8 +20,8 @@ namespace DRADANOR.LibManager.Extensions
             // an error.
             if (funcPerson == null) return null;
 
-            var usrResult = funcPerson.Invoke(model);
-            return usrResult;
+            var personResult = funcPerson.Invoke(model);
+            return personResult;
         }
 
         private static FuncPerson GetPersonFunc(this IUnitOfWork unitOfWork)

@@ -65,8 +65,8 @@ namespace DRADANOR.LibManager.Extensions
                 var usrCode = funcUser.Invoke(model);
                 if (usrCode == null) break;
 
-                string codeNewSecrect = SecretKeyGenerator.GenereCode(4);
-                codeResult = codeStart + "_" + codeNewSecrect;
+                string codeNewSecret = SecretKeyGenerator.GenereCode(4);
+                codeResult = codeStart + "_" + codeNewSecret;
             }
             return codeResult;
         }
