@@ -40,7 +40,6 @@ namespace DRADANOR.LibManager.Interfaces
             if (request.GroupList != null) query = query.Where(x => request.GroupList.Contains(x.Group));
             if (request.StartDate != default) query = query.Where(x => x.Date >= request.StartDate);
             if (request.EndDate != default) query = query.Where(x => x.Date <= request.EndDate);
-            if (request.CodeList != null) query = query.Where(x => request.CodeList.Contains(x.Code));
             return query;
         }
 
