@@ -1,5 +1,4 @@
 using DRADANOR.LibDomain.Interfaces;
-using System;
 
 namespace DRADANOR.LibManager.Interfaces {
   /// <summary>
@@ -21,7 +20,7 @@ namespace DRADANOR.LibManager.Interfaces {
     public interface Token {
       string Code { get; set; }
       string Secret { get; set; }
-      Nullable<Int64> ExpireIn { get; set; }
+      long? ExpireIn { get; set; }
     }
     /// <summary>
     /// StartDate and EndDate are strings, unlike the DateTime fields on other records.
